@@ -38,7 +38,11 @@ namespace UniF5B.Tests {
                 menu.PerformClick();
             }
             else {
-                Find<Button>(form, name).PerformClick();
+                // a button clicks only when a person could see it: form shown, its tab on top
+                var button = Find<Button>(form, name);
+                form.Show();
+                Find<TabControl>(form, "tabControl1").SelectedTab = (TabPage)button.Parent;
+                button.PerformClick();
             }
         }
 
@@ -152,7 +156,7 @@ namespace UniF5B.Tests {
         public Logger(string file = null, string port = "COM3") {
             string exe = Path.Combine(Ui.Root, "stubs", "bin", "Debug", "net48", "LoggerStandIn.exe");
             socat = new Process {
-                StartInfo = new ProcessStartInfo("socat", $"pty,link={port},raw,echo=0 EXEC:\"mono {exe} {file}\"") {
+                StartInfo = new ProcessStartInfo("socat", $"pty,link={port},raw,echo=0 EXEC:\"{$"mono {exe} {file}".Trim()}\"") {
                     UseShellExecute = false,
                     RedirectStandardError = true,
                 },
