@@ -1440,8 +1440,8 @@ namespace UniF5B {
             // 15 is receiver list entry 5 after the offset of 10, with receiver start off.
             settings[6] = 15;
 
-            // 7 has bit 7 clear, so autostart time is off and the value is 7 s.
-            settings[7] = 7;
+            // 15 has bit 7 clear, so autostart time is off at 15 s, the least the form allows.
+            settings[7] = 15;
 
             settings[8] = 2;
 
@@ -1579,10 +1579,10 @@ namespace UniF5B {
 
                 chksum = 0;
                 for (j = 0; j < 22; j++) {
-                    chksum += parameters[j];
+                    chksum += reply[j];
                 }
 
-                if (chksum + 1 != ((parameters[22] * 256) + parameters[23])) {
+                if (chksum + 1 != ((reply[22] * 256) + reply[23])) {
                     MessageBox.Show("Checksum error on load data");
                     i++;        // count final record
                     break;
