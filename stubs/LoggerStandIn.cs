@@ -71,7 +71,7 @@ namespace LoggerStandIn {
                         break;
                     case 'M':
                         for (int i = pointer + 1; i < memory.Count; i++) {
-                            if ((memory[i][5] & 7) != 0) {
+                            if (!Normal(memory[i])) {
                                 pointer = i;
                                 break;
                             }
@@ -149,7 +149,7 @@ namespace LoggerStandIn {
             int used = 0;
 
             foreach (byte[] record in memory) {
-                if ((record[5] & 7) == 0) {
+                if (Normal(record)) {
                     used++;
                 }
             }
@@ -168,7 +168,7 @@ namespace LoggerStandIn {
         static byte[] NextLive() {
             for (int n = 0; n < memory.Count; n++) {
                 live = (live + 1) % memory.Count;
-                if ((memory[live][5] & 7) == 0) {
+                if (Normal(memory[live])) {
                     return memory[live];
                 }
             }
@@ -184,6 +184,11 @@ namespace LoggerStandIn {
             int at = Math.Max(pointer, 0);
             Log(what + " " + at);
             Send(memory[at]);
+        }
+
+        // type 0 in the low 3 bits of byte 5; any other type is a min/max/altitude record
+        static bool Normal(byte[] record) {
+            return (record[5] & 7) == 0;
         }
 
         // sum of bytes 0-21, plus one, big-endian in bytes 22 and 23

@@ -22,7 +22,7 @@ namespace UniF5B.Tests {
             logger?.Dispose();
         }
 
-        string Text(string name) => form.Controls.Find(name, true).Single().Text;
+        string Text(string name) => Find<Control>(form, name).Text;
 
         [Fact]
         public void LoadFromLoggerTakesCountedRecords() {
@@ -92,7 +92,7 @@ namespace UniF5B.Tests {
             return new[] { "comboBoxSmpRte", "numericUpDownRpm", "Poles", "Blades", "checkBoxAutocur", "numericUpDownAutocur",
                            "checkBoxAutotime", "numericUpDownAutotime", "checkBoxRxstart", "comboBoxRec", "comboBoxSensor",
                            "comboBoxA1mode", "checkBoxLimiter", "numericUpDownLimit", "numericUpDownGear" }
-                .Select(name => form.Controls.Find(name, true).Single())
+                .Select(name => Find<Control>(form, name))
                 .Select(c => c is CheckBox box ? box.Checked.ToString() : c is RadioButton radio ? radio.Checked.ToString()
                              : c is ComboBox combo ? combo.SelectedIndex.ToString() : c.Text)
                 .ToArray();
