@@ -761,14 +761,14 @@ namespace UniF5B {
 
             if (mission == 0) {         // first mission
                 // The search for the first mission starts at record 1, not record 0.
-                for (i = 1; i <= totalRecords; i++) {
+                for (i = 1; i < totalRecords; i++) {
                     indx = uniData[i, 5] & 7;            // <>0 is max,min,altitude...
                     if (indx == 0) {
                         break;
                     }
                 }
 
-                if (i > totalRecords) {             // no missions
+                if (i >= totalRecords) {             // no missions
                     MessageBox.Show("No missions loaded");
                     return;
                 }

@@ -74,6 +74,9 @@ namespace UniF5B.Tests {
             using (var form = new Form1()) {
                 Assert.Equal(new[] { "No missions loaded" }, Run(() => Click(form, "readDataToolStripMenuItem")));
 
+                Assert.Equal(new[] { "No missions loaded" }, Open(form, TempFile(".uni", Record(3), Record(1), Record(2))));
+                Assert.Equal(new[] { "No missions loaded" }, Run(() => Click(form, "readDataToolStripMenuItem")));
+
                 Open(form, Flight);
                 Assert.Empty(Run(() => Click(form, "readNextMissionToolStripMenuItem")));
                 Assert.Equal(243, Field<int>(form, "startIndex"));
