@@ -49,7 +49,7 @@ namespace UniF5B.Tests {
         public void SaveAsWritesEveryRecord() {
             using (var form = new Form1()) {
                 Open(form, Flight);
-                string saved = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".uni");
+                string saved = TempPath(".uni");
                 Assert.Empty(Run(() => Click(form, "saveAsToolStripMenuItem"), saved));
                 Assert.Equal(File.ReadAllBytes(Flight), File.ReadAllBytes(saved));
                 Assert.Equal("365 records saved", Find<TextBox>(form, "textLoadData").Text);
@@ -60,7 +60,7 @@ namespace UniF5B.Tests {
         public void ExportWritesMissionOnShow() {
             using (var form = new Form1()) {
                 Open(form, Flight);
-                string csv = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+                string csv = TempPath(".csv");
                 Assert.Empty(Run(() => Click(form, "exportMissionToolStripMenuItem"), csv));
                 string[] lines = File.ReadAllText(csv).Split(new[] { "\r\n" }, System.StringSplitOptions.None);
                 Assert.Equal(241, lines.Length);            // 240 records, each ended by CR LF

@@ -140,8 +140,13 @@ namespace UniF5B.Tests {
             r[at + 1] = (byte)(value >> 8);
         }
 
+        // A new file name in the temp folder, for a dialog to save to.
+        public static string TempPath(string extension) {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+        }
+
         public static string TempFile(string extension, params byte[][] records) {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+            string path = TempPath(extension);
             File.WriteAllBytes(path, records.SelectMany(r => r).ToArray());
             return path;
         }
