@@ -134,8 +134,8 @@ namespace UniF5B {
                 volts = (short)(uniData[ig, 9] * 256 + uniData[ig, 8]);   // supply voltage
                 volts /= 100f;
 
-                // Altitude is a signed short in tenths of a metre, shown with a 2000 offset. For
-                // example, raw 150 plots as 2015.
+                // Altitude is a signed short in tenths of a metre. For example, raw 150 plots as
+                // 15.
                 altitude = (short)(uniData[ig, 15] * 256 + uniData[ig, 14]);
 
                 switch (displayMode) {
@@ -145,9 +145,9 @@ namespace UniF5B {
                         break;
                     case displayType.WattsAltitude:
                         red = amps * volts;
-                        // The altitude trace uses the same 2000 offset as the text boxes, so
-                        // blueScale 30 gives 30 units per grid line on that offset value.
-                        blue = altitude / 10f + 2000f;
+                        // The altitude trace is in metres without the 2000 offset of the text
+                        // boxes, so blueScale 30 gives 30 m per grid line from the zero line.
+                        blue = altitude / 10f;
                         break;
                 }
 
@@ -669,6 +669,10 @@ namespace UniF5B {
 
         // reset display button 
         private void button1_Click(object sender, EventArgs e) {
+            if (sampleTime == 0) {
+                return;                 // no data yet
+            }
+
             displayTime = 900;
 
             startRange = startIndex;
@@ -686,6 +690,10 @@ namespace UniF5B {
 
         // 15 minute display
         private void button2_Click(object sender, EventArgs e) {
+            if (sampleTime == 0) {
+                return;                 // no data yet
+            }
+
             displayTime = 900;
 
             endRange = startRange + (int)(displayTime / sampleTime);
@@ -699,6 +707,10 @@ namespace UniF5B {
 
         // 5 minute display
         private void button3_Click(object sender, EventArgs e) {
+            if (sampleTime == 0) {
+                return;                 // no data yet
+            }
+
             displayTime = 300;
 
             endRange = startRange + (int)(displayTime / sampleTime);
@@ -712,6 +724,10 @@ namespace UniF5B {
 
         // 30 second display 
         private void button4_Click(object sender, EventArgs e) {
+            if (sampleTime == 0) {
+                return;                 // no data yet
+            }
+
             displayTime = 30;
 
             endRange = startRange + (int)(displayTime / sampleTime);
@@ -725,6 +741,10 @@ namespace UniF5B {
 
         // 6 second display 
         private void button5_Click(object sender, EventArgs e) {
+            if (sampleTime == 0) {
+                return;                 // no data yet
+            }
+
             displayTime = 6;
 
             endRange = startRange + (int)(displayTime / sampleTime);
@@ -914,6 +934,8 @@ namespace UniF5B {
         }
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e) {
+            butReadOnce.Text = "Read data (once)";
+            timer1.Enabled = false;                     // no continuous reads on a closed port
             UniPort.Close();
         }
 
@@ -932,6 +954,7 @@ namespace UniF5B {
                 if (CheckReady()) {
                     return;
                 }
+                UniPort.Close();
                 MessageBox.Show("No response from Unilog");
                 return;
             }
@@ -962,6 +985,7 @@ namespace UniF5B {
             }
             catch (Exception e) {
                 MessageBox.Show(e.Message);
+                Array.Clear(response, 0, response.Length);      // fails the packet check
             }
         }
 
@@ -1489,9 +1513,13 @@ namespace UniF5B {
             lsend[14] = (byte)chksum;
 
             UniPort.Write(lsend, 0, lsend.Length);
-            // This exchange is outside any try block, so a timeout here leaves the method by
-            // exception.
-            reply = UniPort.ReadChar();                // reply from Unilog
+            try {
+                reply = UniPort.ReadChar();                // reply from Unilog
+            }
+            catch (TimeoutException) {
+                textUnilog.Text = "no reply on memory clear";
+                return;
+            }
             if (reply != 'j') {
                 textUnilog.Text = "wrong reply on memory clear";
             }
@@ -1535,17 +1563,18 @@ namespace UniF5B {
             lsend[0] = (byte)'l';
             UniPort.Write(lsend, 0, lsend.Length);
 
+            n = 0;
             while (true) {
                 try {
-                    n = 0;
-                    j = 24;
+                    j = 24 - n;
                     // A serial read can return fewer than the 24 bytes asked for, so keep reading
-                    // until the whole record has arrived.
+                    // until the whole record has arrived. Bytes read before a timeout are kept.
                     do {
                         got = UniPort.Read(reply, n, j);
                         n = n + got;
                         j = j - got;
                     } while (j != 0);
+                    n = 0;
                 }
                 catch (TimeoutException) {
                     // On a timeout the user can keep waiting for the same record or stop with what
@@ -1642,10 +1671,9 @@ namespace UniF5B {
             }
             catch (Exception e) {
                 MessageBox.Show(e.Message);
+                return;
             }
 
-            // The packet is decoded even after a port error, so it then holds whatever the buffer
-            // last contained.
             if (!ShowDataPacket()) {
                 MessageBox.Show("packet read checksum error");
             }
@@ -1672,7 +1700,12 @@ namespace UniF5B {
 
             order[0] = (byte)'r';
 
-            UniPort.Write(order, 0, order.Length);
+            try {
+                UniPort.Write(order, 0, order.Length);
+            }
+            catch (Exception exc) {
+                MessageBox.Show(exc.Message);
+            }
         }
 
         private void butCmdStart_Click(object sender, EventArgs e) {
@@ -1680,7 +1713,12 @@ namespace UniF5B {
 
             order[0] = (byte)'S';
 
-            UniPort.Write(order, 0, order.Length);
+            try {
+                UniPort.Write(order, 0, order.Length);
+            }
+            catch (Exception exc) {
+                MessageBox.Show(exc.Message);
+            }
         }
 
         private void butCmdStop_Click(object sender, EventArgs e) {
@@ -1688,7 +1726,12 @@ namespace UniF5B {
 
             order[0] = (byte)'s';
 
-            UniPort.Write(order, 0, order.Length);
+            try {
+                UniPort.Write(order, 0, order.Length);
+            }
+            catch (Exception exc) {
+                MessageBox.Show(exc.Message);
+            }
         }
 
         private void butCmdT_Click(object sender, EventArgs e) {

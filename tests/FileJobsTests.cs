@@ -90,29 +90,31 @@ namespace UniF5B.Tests {
             }
         }
 
-        // columns of pictureBox1 that its Paint handler draws red in
-        static int RedColumns(Form1 form) {
+        // columns of pictureBox1 that its Paint handler draws in the colour
+        static int Columns(Form1 form, Color colour) {
             var box = Find<PictureBox>(form, "pictureBox1");
             using (var bitmap = new Bitmap(box.Width, box.Height))
             using (var graphics = Graphics.FromImage(bitmap)) {
                 Raise(box, "OnPaint", new PaintEventArgs(graphics, box.ClientRectangle));
                 return Enumerable.Range(0, box.Width).Count(x => Enumerable.Range(0, box.Height)
-                    .Any(y => bitmap.GetPixel(x, y).ToArgb() == Color.Red.ToArgb()));
+                    .Any(y => bitmap.GetPixel(x, y).ToArgb() == colour.ToArgb()));
             }
         }
 
         [Fact]
         public void GraphWindowFollowsButtonsScrollAndClick() {
             using (var form = new Form1()) {
-                form.Show();
+                foreach (string button in new[] { "butResetDisp", "but15mins", "but5mins", "but30secs", "but6secs" }) {
+                    Click(form, button);                    // no data yet: nothing to show
+                }
                 Open(form, Flight);
                 Assert.Equal(1 + 3600, Field<int>(form, "endRange"));
                 Find<PictureBox>(form, "pictureBox1").Width = 700;    // as designed; Mono scales it to the font
-                Assert.InRange(RedColumns(form), 45, 49);   // 60 s of 900 s on 700 px
+                Assert.InRange(Columns(form, Color.Red), 45, 49);   // 60 s of 900 s on 700 px
 
                 Click(form, "but30secs");
                 Assert.Equal(1 + 120, Field<int>(form, "endRange"));
-                Assert.InRange(RedColumns(form), 690, 700); // 120 records fill the window
+                Assert.InRange(Columns(form, Color.Red), 690, 700); // 120 records fill the window
                 Click(form, "but6secs");
                 Assert.Equal(1 + 24, Field<int>(form, "endRange"));
                 Click(form, "but5mins");
@@ -165,7 +167,10 @@ namespace UniF5B.Tests {
         [Fact]
         public void DisplayMenuSetsScalesAndColours() {
             using (var form = new Form1()) {
+                Open(form, Flight);
+                Find<PictureBox>(form, "pictureBox1").Width = 700;
                 Click(form, "wattsF5BAltitudeToolStripMenuItem");
+                Assert.InRange(Columns(form, Color.Blue), 45, 49);  // altitude 0 to 160 m, on the grid
                 Assert.Equal(300f, Field<float>(form, "redScale"));
                 Assert.Equal(30f, Field<float>(form, "blueScale"));
                 Assert.Equal(Color.Red, Find<Label>(form, "labelWatts").ForeColor);

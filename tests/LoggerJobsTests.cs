@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -7,13 +8,22 @@ using static UniF5B.Tests.Ui;
 
 namespace UniF5B.Tests {
     // Jobs 10-17 against the logger stand-in on COM3, holding tests/flight.uni unless a test
-    // names another file.
+    // names another file, or against a logger that the test plays (Play).
     public class LoggerJobsTests : IDisposable {
-        Logger logger;
+        IDisposable logger;
         readonly Form1 form = new Form1();
 
         void Connect(string file) {
             logger = new Logger(file);
+            Assert.Empty(Run(() => Click(form, "cOM3ToolStripMenuItem")));
+        }
+
+        // a logger played by the script, which first sends the 0xFE of the open
+        void Play(Action<SerialPort> script) {
+            logger = new Device(device => {
+                Answer(device, 0, 0xfe);
+                script(device);
+            });
             Assert.Empty(Run(() => Click(form, "cOM3ToolStripMenuItem")));
         }
 
@@ -37,6 +47,24 @@ namespace UniF5B.Tests {
             Assert.Equal(363, Field<int>(form, "totalRecords"));
             Assert.Equal(1, Field<int>(form, "startIndex"));
             Assert.Equal(240, Field<int>(form, "endIndex"));
+        }
+
+        [Fact]
+        public void LoadKeepsPartOfARecordAcrossATimeout() {
+            byte[] first = Record(0, amps: 4000), second = Record(0, amps: 200);
+            byte[] parameters = new byte[24];
+            parameters[7] = 2;                                  // two records in memory
+            Play(logger => {
+                Answer(logger, 1, (byte)'F');
+                Answer(logger, 15, Checked(parameters));
+                Answer(logger, 2, first.Take(10).ToArray());    // 'r', 'l'; then a pause past the timeout
+                System.Threading.Thread.Sleep(1500);
+                Answer(logger, 0, first.Skip(10).Concat(second).ToArray());
+            });
+            Assert.Equal(new[] { "0 records read, continue?" }, Run(() => Click(form, "butLoadData"), answer: DialogResult.Yes));
+            Assert.Equal("2 records loaded from Unilog", Text("textLoadData"));
+            var records = Field<byte[,]>(form, "uniData");
+            Assert.True(Enumerable.Range(0, 48).All(n => records[n / 24, n % 24] == first.Concat(second).ElementAt(n)));
         }
 
         [Fact]
@@ -72,6 +100,11 @@ namespace UniF5B.Tests {
             Assert.False(timer.Enabled);
             Assert.Equal("Read data (once)", Text("butReadOnce"));
             Assert.Equal("750", Text("textLiveTime"));
+
+            Click(form, "butReadCont");
+            Click(form, "closeToolStripMenuItem");
+            Assert.False(timer.Enabled);
+            Assert.Equal("Read data (once)", Text("butReadOnce"));
         }
 
         [Fact]
@@ -152,6 +185,13 @@ namespace UniF5B.Tests {
             Click(form, "butReadParams");
             Assert.Equal("Reset", Text("textMemory"));
             Assert.Equal(new[] { "Nothing to load" }, Run(() => Click(form, "butLoadData")));
+        }
+
+        [Fact]
+        public void ResetMemoryWithNoAnswerSaysSo() {
+            Play(logger => Answer(logger, 1, (byte)'F'));
+            Assert.Empty(Run(() => Click(form, "butResetMem")));
+            Assert.Equal("no reply on memory clear", Text("textUnilog"));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -114,7 +115,6 @@ namespace UniF5B.Tests {
         public static byte[] Record(int type, int rate = 2, int amps = 0, int volts = 0, int rpm = 0,
                                     int altitude = 0, int a1 = 0, int a2 = 0, int a3 = 0) {
             byte[] r = new byte[24];
-            int sum = 1;
 
             r[4] = (byte)(0x50 | rate);         // A3 and A2 mode 1
             r[5] = (byte)(type | 1 << 3);       // dataset 1
@@ -127,12 +127,18 @@ namespace UniF5B.Tests {
             Put(r, 16, a1);
             Put(r, 18, a2);
             Put(r, 20, a3);
+            return Checked(r);
+        }
+
+        public static byte[] Checked(byte[] packet) {
+            int sum = 1;
+
             for (int i = 0; i < 22; i++) {
-                sum += r[i];
+                sum += packet[i];
             }
-            r[22] = (byte)(sum >> 8);
-            r[23] = (byte)sum;
-            return r;
+            packet[22] = (byte)(sum >> 8);
+            packet[23] = (byte)sum;
+            return packet;
         }
 
         static void Put(byte[] r, int at, int value) {
@@ -143,6 +149,14 @@ namespace UniF5B.Tests {
         // A new file name in the temp folder, for a dialog to save to.
         public static string TempPath(string extension) {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+        }
+
+        // For a Device script: reads the given number of bytes, then sends the reply.
+        public static void Answer(SerialPort device, int take, params byte[] reply) {
+            for (int i = 0; i < take; i++) {
+                device.ReadByte();
+            }
+            device.Write(reply, 0, reply.Length);
         }
 
         public static string TempFile(string extension, params byte[][] records) {
@@ -187,6 +201,39 @@ namespace UniF5B.Tests {
         public void Dispose() {
             socat.Kill();                   // the stand-in ends when its stdin closes
             socat.WaitForExit();
+        }
+    }
+
+    // A logger that a test plays byte by byte: socat joins COM3 to a second pty, DEV, whose end
+    // the script reads and writes on its own thread while the form waits on COM3.
+    sealed class Device : IDisposable {
+        readonly Process socat;
+        readonly SerialPort end;
+
+        public Device(Action<SerialPort> script) {
+            socat = Process.Start(new ProcessStartInfo("socat", "-d -d pty,link=COM3,raw,echo=0 pty,link=DEV,raw,echo=0") {
+                UseShellExecute = false,
+                RedirectStandardError = true,
+            });
+            while (!socat.StandardError.ReadLine().Contains("starting data transfer loop")) {
+                // both links are made before socat starts to pass data
+            }
+            end = new SerialPort("DEV") { ReadTimeout = 5000 };
+            end.Open();
+            new Thread(() => {
+                try {
+                    script(end);
+                }
+                catch (Exception) {
+                    // the test ended before the script did
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() {
+            socat.Kill();
+            socat.WaitForExit();
+            end.Close();
         }
     }
 }
