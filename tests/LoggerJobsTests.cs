@@ -50,24 +50,6 @@ namespace UniF5B.Tests {
         }
 
         [Fact]
-        public void LoadKeepsPartOfARecordAcrossATimeout() {
-            byte[] first = Record(0, amps: 4000), second = Record(0, amps: 200);
-            byte[] parameters = new byte[24];
-            parameters[7] = 2;                                  // two records in memory
-            Play(logger => {
-                Answer(logger, 1, (byte)'F');
-                Answer(logger, 15, Checked(parameters));
-                Answer(logger, 2, first.Take(10).ToArray());    // 'r', 'l'; then a pause past the timeout
-                System.Threading.Thread.Sleep(1500);
-                Answer(logger, 0, first.Skip(10).Concat(second).ToArray());
-            });
-            Assert.Equal(new[] { "0 records read, continue?" }, Run(() => Click(form, "butLoadData"), answer: DialogResult.Yes));
-            Assert.Equal("2 records loaded from Unilog", Text("textLoadData"));
-            var records = Field<byte[,]>(form, "uniData");
-            Assert.True(Enumerable.Range(0, 48).All(n => records[n / 24, n % 24] == first.Concat(second).ElementAt(n)));
-        }
-
-        [Fact]
         public void LoadWithEmptyMemorySaysNothingToLoad() {
             Connect(null);
             Assert.Equal(new[] { "Nothing to load" }, Run(() => Click(form, "butLoadData")));

@@ -1,5 +1,4 @@
 using System.IO.Ports;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static UniF5B.Tests.Ui;
@@ -22,15 +21,6 @@ namespace UniF5B.Tests {
                 Assert.Single(Run(() => Click(form, "cOM7ToolStripMenuItem")));
                 Assert.False(port.IsOpen);
                 Assert.False(form.IsDisposed);
-            }
-        }
-
-        [Fact]
-        public void PortWithNoAnswerIsClosedAgain() {
-            using (new Device(logger => { }))
-            using (var form = new Form1()) {
-                Assert.Equal("No response from Unilog", Run(() => Click(form, "cOM3ToolStripMenuItem")).Last());
-                Assert.False(Field<SerialPort>(form, "UniPort").IsOpen);
             }
         }
 

@@ -115,6 +115,7 @@ namespace UniF5B.Tests {
         public static byte[] Record(int type, int rate = 2, int amps = 0, int volts = 0, int rpm = 0,
                                     int altitude = 0, int a1 = 0, int a2 = 0, int a3 = 0) {
             byte[] r = new byte[24];
+            int sum = 1;
 
             r[4] = (byte)(0x50 | rate);         // A3 and A2 mode 1
             r[5] = (byte)(type | 1 << 3);       // dataset 1
@@ -127,18 +128,12 @@ namespace UniF5B.Tests {
             Put(r, 16, a1);
             Put(r, 18, a2);
             Put(r, 20, a3);
-            return Checked(r);
-        }
-
-        public static byte[] Checked(byte[] packet) {
-            int sum = 1;
-
             for (int i = 0; i < 22; i++) {
-                sum += packet[i];
+                sum += r[i];
             }
-            packet[22] = (byte)(sum >> 8);
-            packet[23] = (byte)sum;
-            return packet;
+            r[22] = (byte)(sum >> 8);
+            r[23] = (byte)sum;
+            return r;
         }
 
         static void Put(byte[] r, int at, int value) {
