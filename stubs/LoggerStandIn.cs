@@ -1,6 +1,6 @@
 // Stand-in for the flight data logger device (not the device's firmware). It answers the
-// program's serial commands, as ../shared/JOBS.md describes them, on stdin/stdout from its own
-// state: the records of a .uni file named on the command line (none: empty memory), a record
+// program's serial commands, as src/Form1.cs sends them, on stdin/stdout from its own state:
+// the records of a .uni file named on the command line (none: empty memory), a record
 // pointer and the settings of the last set frame. socat joins it to a pty named like the port.
 // One line goes to stderr for each command it handles.
 using System;

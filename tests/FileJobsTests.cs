@@ -6,7 +6,7 @@ using Xunit;
 using static UniF5B.Tests.Ui;
 
 namespace UniF5B.Tests {
-    // Jobs 1-8: the ones that need no logger. tests/flight.uni holds a type-3 record, mission 1
+    // The jobs that need no logger. tests/flight.uni holds a type-3 record, mission 1
     // (records 1-240, 80 with the motor on), its min and max records, mission 2 (243-362) and
     // its min and max records, all at 1/4 s.
     public class FileJobsTests {

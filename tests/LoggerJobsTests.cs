@@ -7,7 +7,7 @@ using Xunit;
 using static UniF5B.Tests.Ui;
 
 namespace UniF5B.Tests {
-    // Jobs 10-17 against the logger stand-in on COM3, holding tests/flight.uni unless a test
+    // The logger jobs against the logger stand-in on COM3, holding tests/flight.uni unless a test
     // names another file, or against a logger that the test plays (Play).
     public class LoggerJobsTests : IDisposable {
         IDisposable logger;

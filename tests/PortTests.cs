@@ -4,7 +4,7 @@ using Xunit;
 using static UniF5B.Tests.Ui;
 
 namespace UniF5B.Tests {
-    // Job 9 and the one-byte logger commands (job 13), against the logger stand-in on COM3.
+    // The port menu and the one-byte logger commands, against the logger stand-in on COM3.
     public class PortTests {
         [Fact]
         public void PortOpensClosesAndReportsMissingPort() {
