@@ -15,8 +15,8 @@ namespace UniF5B {
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.limiterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.readDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.missionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.readFirstMissionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.readNextMissionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.portToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cOM3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -156,7 +156,7 @@ namespace UniF5B {
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
-            this.limiterToolStripMenuItem,
+            this.missionsToolStripMenuItem,
             this.portToolStripMenuItem,
             this.displayToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -189,21 +189,21 @@ namespace UniF5B {
             this.saveAsToolStripMenuItem.Text = "Save As...";
             this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItem_Click);
             // 
-            // limiterToolStripMenuItem
+            // missionsToolStripMenuItem
             // 
-            this.limiterToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.readDataToolStripMenuItem,
+            this.missionsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.readFirstMissionToolStripMenuItem,
             this.readNextMissionToolStripMenuItem});
-            this.limiterToolStripMenuItem.Name = "limiterToolStripMenuItem";
-            this.limiterToolStripMenuItem.Size = new System.Drawing.Size(58, 20);
-            this.limiterToolStripMenuItem.Text = "Missions";
+            this.missionsToolStripMenuItem.Name = "missionsToolStripMenuItem";
+            this.missionsToolStripMenuItem.Size = new System.Drawing.Size(58, 20);
+            this.missionsToolStripMenuItem.Text = "Missions";
             // 
-            // readDataToolStripMenuItem
+            // readFirstMissionToolStripMenuItem
             // 
-            this.readDataToolStripMenuItem.Name = "readDataToolStripMenuItem";
-            this.readDataToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
-            this.readDataToolStripMenuItem.Text = "Display First Mission";
-            this.readDataToolStripMenuItem.Click += new System.EventHandler(this.readDataToolStripMenuItem_Click);
+            this.readFirstMissionToolStripMenuItem.Name = "readFirstMissionToolStripMenuItem";
+            this.readFirstMissionToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
+            this.readFirstMissionToolStripMenuItem.Text = "Display First Mission";
+            this.readFirstMissionToolStripMenuItem.Click += new System.EventHandler(this.readFirstMissionToolStripMenuItem_Click);
             // 
             // readNextMissionToolStripMenuItem
             // 
@@ -509,7 +509,7 @@ namespace UniF5B {
             this.but6secs.TabIndex = 56;
             this.but6secs.Text = "6 seconds";
             this.but6secs.UseVisualStyleBackColor = true;
-            this.but6secs.Click += new System.EventHandler(this.button5_Click);
+            this.but6secs.Click += new System.EventHandler(this.but6secs_Click);
             // 
             // but30secs
             // 
@@ -519,7 +519,7 @@ namespace UniF5B {
             this.but30secs.TabIndex = 55;
             this.but30secs.Text = "30 seconds";
             this.but30secs.UseVisualStyleBackColor = true;
-            this.but30secs.Click += new System.EventHandler(this.button4_Click);
+            this.but30secs.Click += new System.EventHandler(this.but30secs_Click);
             // 
             // but5mins
             // 
@@ -529,7 +529,7 @@ namespace UniF5B {
             this.but5mins.TabIndex = 54;
             this.but5mins.Text = "5 minutes";
             this.but5mins.UseVisualStyleBackColor = true;
-            this.but5mins.Click += new System.EventHandler(this.button3_Click);
+            this.but5mins.Click += new System.EventHandler(this.but5mins_Click);
             // 
             // but15mins
             // 
@@ -539,7 +539,7 @@ namespace UniF5B {
             this.but15mins.TabIndex = 53;
             this.but15mins.Text = "15 minutes";
             this.but15mins.UseVisualStyleBackColor = true;
-            this.but15mins.Click += new System.EventHandler(this.button2_Click);
+            this.but15mins.Click += new System.EventHandler(this.but15mins_Click);
             // 
             // butResetDisp
             // 
@@ -549,7 +549,7 @@ namespace UniF5B {
             this.butResetDisp.TabIndex = 52;
             this.butResetDisp.Text = "Reset display";
             this.butResetDisp.UseVisualStyleBackColor = true;
-            this.butResetDisp.Click += new System.EventHandler(this.button1_Click);
+            this.butResetDisp.Click += new System.EventHandler(this.butResetDisp_Click);
             // 
             // hScrollBar1
             // 
@@ -930,7 +930,7 @@ namespace UniF5B {
             this.butReadCont.TabIndex = 11;
             this.butReadCont.Text = "Read continuous";
             this.butReadCont.UseVisualStyleBackColor = true;
-            this.butReadCont.Click += new System.EventHandler(this.button7_Click);
+            this.butReadCont.Click += new System.EventHandler(this.butReadCont_Click);
             // 
             // butReadOnce
             // 
@@ -940,7 +940,7 @@ namespace UniF5B {
             this.butReadOnce.TabIndex = 10;
             this.butReadOnce.Text = "Read data (once)";
             this.butReadOnce.UseVisualStyleBackColor = true;
-            this.butReadOnce.Click += new System.EventHandler(this.button6_Click);
+            this.butReadOnce.Click += new System.EventHandler(this.butReadOnce_Click);
             // 
             // labelLiveAltitude
             // 
@@ -1461,8 +1461,8 @@ namespace UniF5B {
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem limiterToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem readDataToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem missionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem readFirstMissionToolStripMenuItem;
         private System.IO.Ports.SerialPort UniPort;
         private System.Windows.Forms.ToolStripMenuItem openFileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem saveAsToolStripMenuItem;

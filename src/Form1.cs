@@ -668,7 +668,7 @@ namespace UniF5B {
         }
 
         // reset display button 
-        private void button1_Click(object sender, EventArgs e) {
+        private void butResetDisp_Click(object sender, EventArgs e) {
             if (sampleTime == 0) {
                 return;                 // no data yet
             }
@@ -689,7 +689,7 @@ namespace UniF5B {
         }
 
         // 15 minute display
-        private void button2_Click(object sender, EventArgs e) {
+        private void but15mins_Click(object sender, EventArgs e) {
             if (sampleTime == 0) {
                 return;                 // no data yet
             }
@@ -706,7 +706,7 @@ namespace UniF5B {
         }
 
         // 5 minute display
-        private void button3_Click(object sender, EventArgs e) {
+        private void but5mins_Click(object sender, EventArgs e) {
             if (sampleTime == 0) {
                 return;                 // no data yet
             }
@@ -723,7 +723,7 @@ namespace UniF5B {
         }
 
         // 30 second display 
-        private void button4_Click(object sender, EventArgs e) {
+        private void but30secs_Click(object sender, EventArgs e) {
             if (sampleTime == 0) {
                 return;                 // no data yet
             }
@@ -740,7 +740,7 @@ namespace UniF5B {
         }
 
         // 6 second display 
-        private void button5_Click(object sender, EventArgs e) {
+        private void but6secs_Click(object sender, EventArgs e) {
             if (sampleTime == 0) {
                 return;                 // no data yet
             }
@@ -759,7 +759,7 @@ namespace UniF5B {
 
         // first mission
 
-        private void readDataToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void readFirstMissionToolStripMenuItem_Click(object sender, EventArgs e) {
             DisplayMission(0);
         }
 
@@ -990,7 +990,7 @@ namespace UniF5B {
         }
 
         // button
-        private void button6_Click(object sender, EventArgs e) {
+        private void butReadOnce_Click(object sender, EventArgs e) {
             if (!CheckReady()) {          // Unilog not ready
                 return;
             }
@@ -1006,7 +1006,7 @@ namespace UniF5B {
             }
         }
 
-        private void button7_Click(object sender, EventArgs e) {
+        private void butReadCont_Click(object sender, EventArgs e) {
             if (!CheckReady()) {          // Unilog not ready
                 return;
             }

@@ -72,10 +72,10 @@ namespace UniF5B.Tests {
         [Fact]
         public void MissionsStepThroughRunsOfTypeZero() {
             using (var form = new Form1()) {
-                Assert.Equal(new[] { "No missions loaded" }, Run(() => Click(form, "readDataToolStripMenuItem")));
+                Assert.Equal(new[] { "No missions loaded" }, Run(() => Click(form, "readFirstMissionToolStripMenuItem")));
 
                 Assert.Equal(new[] { "No missions loaded" }, Open(form, TempFile(".uni", Record(3), Record(1), Record(2))));
-                Assert.Equal(new[] { "No missions loaded" }, Run(() => Click(form, "readDataToolStripMenuItem")));
+                Assert.Equal(new[] { "No missions loaded" }, Run(() => Click(form, "readFirstMissionToolStripMenuItem")));
 
                 Open(form, Flight);
                 Assert.Empty(Run(() => Click(form, "readNextMissionToolStripMenuItem")));
@@ -85,7 +85,7 @@ namespace UniF5B.Tests {
                 Assert.Equal(new[] { "no more missions to display" }, Run(() => Click(form, "readNextMissionToolStripMenuItem")));
                 Assert.Equal(243, Field<int>(form, "startIndex"));
 
-                Click(form, "readDataToolStripMenuItem");
+                Click(form, "readFirstMissionToolStripMenuItem");
                 Assert.Equal(1, Field<int>(form, "startIndex"));
             }
         }
