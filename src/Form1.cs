@@ -174,7 +174,7 @@ namespace UniF5B {
             int voltage;
             float fmins;
             float famps;
-            float fwmin;
+            float fmotor;
             int ic;
             int ua;
             int rev;
@@ -183,7 +183,7 @@ namespace UniF5B {
             float amps;
             float watts;
             int Smode;
-            int w1mode;
+            int a3mode;
             float a1value;
             float a2value;
             float a3value;
@@ -213,7 +213,7 @@ namespace UniF5B {
             textWatts.Text = watts.ToString("F0");
             fmins = 0;
             famps = 0;
-            fwmin = 0;
+            fmotor = 0;
             // The totals run from the window start up to the record under the cursor, not from the
             // mission start.
             for (ic = startRange; ic < i; ic++) {                      // count watt minutes, amp seconds and motor time
@@ -231,7 +231,7 @@ namespace UniF5B {
                 // watt-minutes and motor time. Every sample counts toward charge.
                 if (watts > threshhold) {
                     fmins += watts;
-                    fwmin++;
+                    fmotor++;
                 }
                 famps += amps;
             }
@@ -244,10 +244,10 @@ namespace UniF5B {
             famps = (famps * sampleTime) / 3.6f;
             // Motor time in seconds is the count of samples over the threshold times the seconds
             // per sample.
-            fwmin = fwmin * sampleTime;
+            fmotor = fmotor * sampleTime;
             textWattMins.Text = fmins.ToString("F0");         // watt minutes over threshhold
             textmAhrs.Text = famps.ToString("F0");
-            textMotorTime.Text = fwmin.ToString("F1");         // motor on time (over threshhold)
+            textMotorTime.Text = fmotor.ToString("F1");         // motor on time (over threshhold)
 
             altitude = (short)(uniData[i, 15] * 256 + uniData[i, 14]);
             textAltitude.Text = (2000 + (altitude / 10.0f)).ToString("F1");
@@ -272,7 +272,7 @@ namespace UniF5B {
             Smode = (uniData[startRange, 4] & 0xf0) >> 4;
             // Of the upper nibble of byte 4, bits 3 and 2 select the A3 mode and bits 1 and 0
             // select the A2 mode.
-            w1mode = Smode >> 2;
+            a3mode = Smode >> 2;
 
             a1value = (short)(uniData[i, 17] * 256 + uniData[i, 16]);
             textA1.Text = (a1value / 10f).ToString("F1");
@@ -283,11 +283,11 @@ namespace UniF5B {
             a3value = (short)(uniData[i, 21] * 256 + uniData[i, 20]);
 
             // A3 is left unchanged when the mode is anything other than 1 or 2.
-            if (w1mode == 1) {
+            if (a3mode == 1) {
                 textA3.Text = (a3value / 10f).ToString("F1");
             }
 
-            if (w1mode == 2) {
+            if (a3mode == 2) {
                 textA3.Text = a3value.ToString("F0");
             }
         }
@@ -476,21 +476,21 @@ namespace UniF5B {
 
         // Save to file
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e) {
-            SaveFileDialog folder1;
+            SaveFileDialog saveFile1;
             Stream myStream;
             int i, j;
             byte[] reply;
 
             reply = new byte[24];
 
-            folder1 = new SaveFileDialog();
-            folder1.InitialDirectory = @"c:\Documents and Settings\Owner\My Documents";
-            folder1.Filter = "UNilog files(*.uni)|*.uni";
-            folder1.FilterIndex = 2;
-            folder1.RestoreDirectory = true;
-            if (folder1.ShowDialog() == DialogResult.OK) {
+            saveFile1 = new SaveFileDialog();
+            saveFile1.InitialDirectory = @"c:\Documents and Settings\Owner\My Documents";
+            saveFile1.Filter = "UNilog files(*.uni)|*.uni";
+            saveFile1.FilterIndex = 2;
+            saveFile1.RestoreDirectory = true;
+            if (saveFile1.ShowDialog() == DialogResult.OK) {
 
-                if ((myStream = folder1.OpenFile()) != null) {
+                if ((myStream = saveFile1.OpenFile()) != null) {
 
                     progressBarLD.Maximum = totalRecords;
                     // The progress step is a sixteenth of the total.
@@ -521,22 +521,22 @@ namespace UniF5B {
         // export mission to csv
         private void exportMissionToolStripMenuItem_Click(object sender, EventArgs e) {
             int i;
-            int ii;                 // rpm
-            int shifter;            // >> 3
-            int varx, wayx;
+            int rpm;
+            int Dset;               // dataset number
+            int a3mode, a2mode;
             int current;
             float volts;
             float amps;
             int ic;
             int reading;
-            int numberMax;
+            int a1mode;
 
             byte[] myEnd = new byte[2];
 
             float altitude;
-            float gpsaltitude;
-            float gpslongitude;
-            float gpslatitude;
+            float a1value;
+            float a2value;
+            float a3value;
 
             string excelPrint;          // comma delimited data for Excel upload
             string comma = ", ";
@@ -576,8 +576,8 @@ namespace UniF5B {
                         current = uniData[i, 5];
                         // The upper five bits of byte 5 are exported as a two-digit number. The
                         // low three bits hold the record type.
-                        shifter = current >> 3;
-                        excelPrint = excelPrint + shifter.ToString("D2") + comma;
+                        Dset = current >> 3;
+                        excelPrint = excelPrint + Dset.ToString("D2") + comma;
 
                         reading = (ushort)(uniData[i, 7] * 256 + uniData[i, 6]);
                         reading &= 0x0FFF;                                              // drop bits 13,14,15
@@ -595,50 +595,50 @@ namespace UniF5B {
                         amps = ic / 100.0f;
                         excelPrint = excelPrint + amps.ToString("F2") + comma;
 
-                        ii = uniData[i, 13] * 256 + uniData[i, 12];
-                        if (ii >= 50000) {                              // >250rpm, pulse length in microseconds
-                            ii = (ii - 50000) * 10 + 50000;
+                        rpm = uniData[i, 13] * 256 + uniData[i, 12];
+                        if (rpm >= 50000) {                              // >250rpm, pulse length in microseconds
+                            rpm = (rpm - 50000) * 10 + 50000;
                         }
-                        excelPrint = excelPrint + ii.ToString() + comma;           // rpm
+                        excelPrint = excelPrint + rpm.ToString() + comma;           // rpm
 
                         altitude = (short)(uniData[i, 15] * 256 + uniData[i, 14]);
                         excelPrint = excelPrint + (2000 + (altitude / 10.0f)).ToString("F1") + comma;
 
                         // Columns that come from mode bits are taken from the window-start record
                         // and repeat on every line.
-                        numberMax = uniData[startRange, 7] >> 4;                    // b7,6,5,4 analogue type b3,2,1,0 sample time
+                        a1mode = uniData[startRange, 7] >> 4;                    // b7,6,5,4 analogue type b3,2,1,0 sample time
 
-                        wayx = (uniData[startRange, 4] & 0xf0) >> 4;
-                        varx = wayx >> 2;
-                        wayx = (wayx & 3);
+                        a2mode = (uniData[startRange, 4] & 0xf0) >> 4;
+                        a3mode = a2mode >> 2;
+                        a2mode = (a2mode & 3);
 
-                        excelPrint = excelPrint + numberMax.ToString() + comma;
+                        excelPrint = excelPrint + a1mode.ToString() + comma;
 
-                        gpsaltitude = (short)(uniData[i, 17] * 256 + uniData[i, 16]);
+                        a1value = (short)(uniData[i, 17] * 256 + uniData[i, 16]);
 
                         // Values of -100 (that is, -10.0) and below are written as 0.
-                        if (gpsaltitude <= -100) {
-                            gpsaltitude = 0;
+                        if (a1value <= -100) {
+                            a1value = 0;
                         }
 
-                        excelPrint = excelPrint + (gpsaltitude / 10.0f).ToString("F1") + comma;
+                        excelPrint = excelPrint + (a1value / 10.0f).ToString("F1") + comma;
 
-                        excelPrint = excelPrint + wayx.ToString() + comma;
+                        excelPrint = excelPrint + a2mode.ToString() + comma;
 
-                        gpslongitude = (short)(uniData[i, 19] * 256 + uniData[i, 18]);
+                        a2value = (short)(uniData[i, 19] * 256 + uniData[i, 18]);
 
-                        excelPrint = excelPrint + gpslongitude.ToString() + comma;
-                        excelPrint = excelPrint + varx.ToString() + comma;
+                        excelPrint = excelPrint + a2value.ToString() + comma;
+                        excelPrint = excelPrint + a3mode.ToString() + comma;
 
-                        gpslatitude = (short)(uniData[i, 21] * 256 + uniData[i, 20]);
+                        a3value = (short)(uniData[i, 21] * 256 + uniData[i, 20]);
                         // The last column is written only for modes 1 and 2, so other modes end
                         // the line with a trailing comma.
-                        if (varx == 1 ) {
-                            excelPrint = excelPrint + (gpslatitude / 10.0f).ToString("F1");
+                        if (a3mode == 1 ) {
+                            excelPrint = excelPrint + (a3value / 10.0f).ToString("F1");
                         }
 
-                        if (varx == 2) {
-                            excelPrint = excelPrint + gpslatitude.ToString("F0");
+                        if (a3mode == 2) {
+                            excelPrint = excelPrint + a3value.ToString("F0");
                         }
 
                         cm = System.Text.Encoding.ASCII.GetBytes(excelPrint);
@@ -1031,15 +1031,15 @@ namespace UniF5B {
             int voltage;
             int mode;
             int status;
-            int psize;
+            int a3mode;
             int Dset;
-            int Saveit;
-            int iii;
+            int rate;
+            int ic;
             int rpm;
             float altitude;
-            short gpsaltitude;
-            short gpslongitude;
-            float gpslatitude;
+            short a1value;
+            short a2value;
+            float a3value;
             float ifs;
 
             chksum = 0;
@@ -1083,18 +1083,18 @@ namespace UniF5B {
             }
 
             mode = (response[4] & 0xf0) >> 4;
-            psize = mode >> 2;
+            a3mode = mode >> 2;
             mode = (mode & 3);
 
-            if (psize == 0) {
+            if (a3mode == 0) {
                 labelLiveA3.Text = "A3 Temp";
             }
 
-            if (psize == 1) {
+            if (a3mode == 1) {
                 labelLiveA3.Text = "Internal tmp";
             }
 
-            if (psize == 2) {
+            if (a3mode == 2) {
                 labelLiveA3.Text = "Watt.mins";
             }
 
@@ -1106,24 +1106,24 @@ namespace UniF5B {
                 labelLiveA2.Text = "Pulse length";
             }
 
-            gpsaltitude = (short)(response[17] * 256 + response[16]);
-            textLiveA1.Text = (gpsaltitude / 10f).ToString("F1");
+            a1value = (short)(response[17] * 256 + response[16]);
+            textLiveA1.Text = (a1value / 10f).ToString("F1");
 
-            gpslongitude = (short)(response[19] * 256 + response[18]);
-            textLiveA2.Text = gpslongitude.ToString();
+            a2value = (short)(response[19] * 256 + response[18]);
+            textLiveA2.Text = a2value.ToString();
 
-            gpslatitude = (short)(response[21] * 256 + response[20]);
-            ifs = gpslatitude / 10f;
+            a3value = (short)(response[21] * 256 + response[20]);
+            ifs = a3value / 10f;
             textLiveA3.Text = ifs.ToString("F1");
 
             voltage = (short)(response[9] * 256 + response[8]);
             textLiveVolts.Text = (voltage / 100.0f).ToString("F2");
 
-            iii = (int)(response[11] * 256 + response[10]);
-            if (iii > 58600) {                                           // account for negative currents
-                iii -= 65536;
+            ic = (int)(response[11] * 256 + response[10]);
+            if (ic > 58600) {                                           // account for negative currents
+                ic -= 65536;
             }
-            ifs = iii / 100f;
+            ifs = ic / 100f;
             textLiveAmps.Text = ifs.ToString("F2");
 
             // Watts use the supply voltage and current already decoded above.
@@ -1152,8 +1152,8 @@ namespace UniF5B {
             Dset = response[5] >> 3;
             textBoxDSN.Text = Dset.ToString();
 
-            Saveit = (response[4] & 0xf);
-            switch (Saveit) {
+            rate = (response[4] & 0xf);
+            switch (rate) {
                 case 0:
                     textBoxSmprte.Text = "rate = 1/16 s";
                     break;
@@ -1494,25 +1494,25 @@ namespace UniF5B {
             int i;
             int chksum = 0;
             int reply;
-            byte[] lsend = new byte[15];            // load data
+            byte[] command = new byte[15];
 
             if (!CheckReady()) {          // Unilog not ready
                 textUnilog.Text = "Unilog not ready";
                 return;
             }
 
-            lsend[0] = (byte)0xc0;
-            lsend[1] = (byte)3;
-            lsend[2] = (byte)3;              // memory clear
+            command[0] = (byte)0xc0;
+            command[1] = (byte)3;
+            command[2] = (byte)3;              // memory clear
 
             // The clear command uses the same 15-byte frame and the same checksum as parameter
             // read and set.
             for (i = 1; i < 14; i++) {
-                chksum += lsend[i];
+                chksum += command[i];
             }
-            lsend[14] = (byte)chksum;
+            command[14] = (byte)chksum;
 
-            UniPort.Write(lsend, 0, lsend.Length);
+            UniPort.Write(command, 0, command.Length);
             try {
                 reply = UniPort.ReadChar();                // reply from Unilog
             }
