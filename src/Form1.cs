@@ -254,7 +254,7 @@ namespace UniF5B {
             
             // Receiver voltage is in the low 12 bits of bytes 6 and 7, in hundredths of a volt.
             // The top nibble of byte 7 holds the A1 mode instead.
-            voltage = (ushort)(uniData[i, 7] * 256 + uniData[i, 6]);
+            voltage = uniData[i, 7] * 256 + uniData[i, 6];
             voltage &= 0x0FFF;                                              // drop bits 13,14,15
             textRecVolts.Text = (voltage / 100.0f).ToString("F2");
 
@@ -524,7 +524,6 @@ namespace UniF5B {
             int rpm;
             int Dset;               // dataset number
             int a3mode, a2mode;
-            int current;
             float volts;
             float amps;
             int ic;
@@ -549,8 +548,6 @@ namespace UniF5B {
             myEnd[0] = 13;              // end of line
             myEnd[1] = 10;
 
-            cm = new byte[250];
-
             excel1 = new SaveFileDialog();
             excel1.Title = "Export to .csv";
             excel1.InitialDirectory = @"c:\Documents and Settings\Owner\My Documents\Flights";
@@ -570,16 +567,14 @@ namespace UniF5B {
                         // The first four bytes are a little-endian counter, written in thousandths
                         // in the first column.
                         reading = (((uniData[i, 3] * 256 + uniData[i, 2]) * 256 + uniData[i, 1]) * 256 + uniData[i, 0]);
-                        volts = reading / 1000.0f;
-                        excelPrint = volts.ToString("F3") + comma;
+                        excelPrint = (reading / 1000.0f).ToString("F3") + comma;
 
-                        current = uniData[i, 5];
                         // The upper five bits of byte 5 are exported as a two-digit number. The
                         // low three bits hold the record type.
-                        Dset = current >> 3;
+                        Dset = uniData[i, 5] >> 3;
                         excelPrint = excelPrint + Dset.ToString("D2") + comma;
 
-                        reading = (ushort)(uniData[i, 7] * 256 + uniData[i, 6]);
+                        reading = uniData[i, 7] * 256 + uniData[i, 6];
                         reading &= 0x0FFF;                                              // drop bits 13,14,15
 
                         excelPrint = excelPrint + (reading / 100.0f).ToString("F2") + comma;
@@ -824,7 +819,7 @@ namespace UniF5B {
 
             endIndex = (i - 1);
 
-            displayTime = (int)900;
+            displayTime = 900;
             // The low nibble of byte 4 picks the sample period, from 1/16 s up to 10 s, in the
             // same order as the sample rate list.
             Pmode = uniData[startRange, 4] & 0xf;
@@ -1119,7 +1114,7 @@ namespace UniF5B {
             voltage = (short)(response[9] * 256 + response[8]);
             textLiveVolts.Text = (voltage / 100.0f).ToString("F2");
 
-            ic = (int)(response[11] * 256 + response[10]);
+            ic = response[11] * 256 + response[10];
             if (ic > 58600) {                                           // account for negative currents
                 ic -= 65536;
             }
@@ -1221,10 +1216,10 @@ namespace UniF5B {
             }
 
             command = new byte[15];
-            command[0] = (byte)0xc0;
-            command[1] = (byte)0x03;
+            command[0] = 0xc0;
+            command[1] = 0x03;
             // Byte 2 selects the action: 1 reads parameters, 2 sets them, 3 clears memory.
-            command[2] = (byte)0x01;              // parameter read
+            command[2] = 0x01;              // parameter read
 
             // Commands are 15 bytes long with a 0xC0 lead byte. The checksum is the sum of bytes 1
             // to 13, cut to 8 bits, and it goes in byte 14.
@@ -1283,8 +1278,8 @@ namespace UniF5B {
                 textMemory.Text = (((parameters[6] * 256 + parameters[7]) / 259)).ToString() + "% used";
             }
 
-            comboBoxSmpRte.SelectedIndex = (int)parameters[10];             // sample rate.  4 bits, 0->7
-            p1 = (int)parameters[11];
+            comboBoxSmpRte.SelectedIndex = parameters[10];             // sample rate.  4 bits, 0->7
+            p1 = parameters[11];
             // Bit 7 of byte 11 chooses poles over blades. Pole counts are stored halved, so a
             // stored 7 shows as 14.
             if ((p1 & 0x80) == 0) {
@@ -1312,7 +1307,7 @@ namespace UniF5B {
             checkBoxAutotime.Checked = ((parameters[14] & 0x80) != 0) ? true : false;           // autostart time (in seconds)
             numericUpDownAutotime.Value = parameters[14] & 0x7F;
 
-            p1 = (int)parameters[13];
+            p1 = parameters[13];
             checkBoxRxstart.Checked = ((p1 & 0x80) != 0) ? true : false;                        // receiver start
             // A nonzero receiver setting is stored with an offset of 10, so stored 15 is list
             // entry 5. Zero stays zero.
@@ -1322,9 +1317,9 @@ namespace UniF5B {
             }
             comboBoxRec.SelectedIndex =  p1;
 
-            comboBoxSensor.SelectedIndex = (int)parameters[15];             // current sensor ratings
+            comboBoxSensor.SelectedIndex = parameters[15];             // current sensor ratings
 
-            comboBoxA1mode.SelectedIndex = (int)parameters[18];             // temperature, voltage, speed
+            comboBoxA1mode.SelectedIndex = parameters[18];             // temperature, voltage, speed
 
             // The limit is big-endian in bytes 19 and 20, with bit 15 as the limiter flag. It is
             // raised to at least 100.
@@ -1374,9 +1369,9 @@ namespace UniF5B {
             byte p1;
             int chksum = 0;
 
-            settings[0] = (byte)0xc0;
+            settings[0] = 0xc0;
             settings[1] = 3;
-            settings[2] = (byte)0x02;              // parameter set
+            settings[2] = 0x02;              // parameter set
 
             settings[3] = (byte)(comboBoxSmpRte.SelectedIndex);
 
@@ -1449,9 +1444,9 @@ namespace UniF5B {
             int i;
             int chksum = 0;
 
-            settings[0] = (byte)0xc0;
+            settings[0] = 0xc0;
             settings[1] = 3;
-            settings[2] = (byte)0x02;              // parameter set
+            settings[2] = 0x02;              // parameter set
 
             settings[3] = 0;
 
@@ -1501,9 +1496,9 @@ namespace UniF5B {
                 return;
             }
 
-            command[0] = (byte)0xc0;
-            command[1] = (byte)3;
-            command[2] = (byte)3;              // memory clear
+            command[0] = 0xc0;
+            command[1] = 3;
+            command[2] = 3;              // memory clear
 
             // The clear command uses the same 15-byte frame and the same checksum as parameter
             // read and set.
